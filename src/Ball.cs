@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace QuickGolf
+{
+	public class Ball : MonoBehaviour
+	{
+		public AudioSource AuSource;
+	}
+}

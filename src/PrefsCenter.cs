@@ -1,0 +1,7 @@
+namespace QuickGolf
+{
+	public static class PrefsCenter
+	{
+		public static bool IsTutorialPassed { get; set; }
+	}
+}

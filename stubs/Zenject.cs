@@ -1,0 +1,7 @@
+// Stand-in for Zenject.
+namespace Zenject
+{
+	public class InjectAttribute : System.Attribute
+	{
+	}
+}
